@@ -1,0 +1,1 @@
+<%@ Application Inherits="BrokenGridExample.MvcApplication" Language="C#" %>
