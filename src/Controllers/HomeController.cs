@@ -29,7 +29,7 @@ namespace BrokenGridExample.Controllers {
 
         [GridAction]
         [AcceptVerbs(HttpVerbs.Post)]
-        public ActionResult _SaveBatchEditing([Bind(Prefix="inserted")]IEnumerable<TestModel> insertedEquipment, [Bind(Prefix="updated")]IEnumerable<TestModel> editedEquipment, [Bind(Prefix="deleted")]IEnumerable<TestModel> deletedEquipment) {
+        public ActionResult _SaveBatchEditing([Bind(Prefix="inserted")]IEnumerable<TestModel> insertedModels, [Bind(Prefix="updated")]IEnumerable<TestModel> editedModels, [Bind(Prefix="deleted")]IEnumerable<TestModel> deletedModels) {
             return View(GetFilteredModels(""));
         }
 
